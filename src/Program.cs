@@ -1,0 +1,10 @@
+namespace WLANToggle
+{
+    static class Program
+    {
+        static void Main()
+        {
+            new WLANToggle();
+        }
+    }
+}
